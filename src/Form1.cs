@@ -100,6 +100,8 @@ namespace Install
 			PluginListView.Items.Add(new ListViewItem(new string[] { "Stitch.dll", "Makes your photo look stitched." }, PluginListViewGroup1));
 			PluginListView.Items.Add(new ListViewItem(new string[] { "Trail.dll", "Gives an object a trail, like the cursor trails on old laptops." }, PluginListViewGroup1));
 			PluginListView.Items.Add(new ListViewItem(new string[] { "Twist.dll", "Twisting tool." }, PluginListViewGroup1));
+			// Mono sizes a -1 column when the column is added, before these items: size them again.
+			PluginListView.AutoResizeColumns(ColumnHeaderAutoResizeStyle.ColumnContent);
 
 			// Bitmap(Type, string) and Icon(Type, string) prefix the type's namespace, so these
 			// load "Install.Customize.Author.png" and "Install.Customize.Install.ico".
