@@ -357,10 +357,11 @@ namespace Install
 					string[] App = apps.Split(';');  // updates.txt is column delimited
 					if (App.Length >= 2) {
 						// The first line whose id matches wins. A matching version equal to
-						// ThisPackVersion leaves UpdateURL empty, so no prompt appears.
+						// ThisPackVersion, or a line without the address, leaves UpdateURL empty,
+						// so no prompt appears.
 						if (App[0].Trim() == ThisApplication.Trim()) {
 							UpdateVER = App[1].Trim();
-							if (App[1].Trim() != ThisPackVersion.Trim()) {
+							if (App[1].Trim() != ThisPackVersion.Trim() && App.Length >= 3) {
 								UpdateURL = App[2].Trim();
 							}
 							return;
@@ -379,7 +380,8 @@ namespace Install
 				if (MessageBox.Show("An update to plugin pack " + ThisPackVersion + " is available." + "\n\n" + "Would you like to download v" + UpdateVER + "?", "Warning",
 						MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes) {
 					Process.Start(UpdateURL);
-					Close();
+					// The form is not shown yet, so the close waits for Shown, as in CheckVersions.
+					this.Shown += new EventHandler(this.Form_CloseOnStart);
 				}
 			}
 		}
@@ -457,6 +459,7 @@ namespace Install
 			// Language codes are compared ignoring case. Any code not listed below falls back to
 			// the English folder names.
 			String UILanguage = (string)PaintDotNetKey.GetValue("UI/Language", "en-us");
+			PaintDotNetKey.Close();
 
 			// Default palette directory is for English
 			String UserFiles = "\\paint.net User Files\\Palettes\\";
@@ -831,7 +834,8 @@ namespace Install
 
 			// ------------------------
 			while (result == DialogResult.Retry) {
-				// Repeats until paint.net is no longer running or the user picks Cancel.
+				// Repeats until paint.net is no longer running or the user picks Cancel, which
+				// ends the install without copying anything.
 				if (!PdnIsRunning()) {
 					result = DialogResult.OK;
 				} else {
@@ -840,6 +844,7 @@ namespace Install
 					if (result == DialogResult.Cancel) {
 						applyToAll = true;
 						Application.Exit();
+						return false;
 					}
 				}
 			}

@@ -270,24 +270,36 @@ namespace Install.Tests
 		}
 
 		// ------------------------------------------------------------
-		[Fact]
-		public void InstallWaitsWhilePaintDotNetRuns() {
+		// Retry after paint.net has closed installs; Cancel ends the install with nothing copied.
+		[Theory]
+		[InlineData("Retry")]
+		[InlineData("Cancel")]
+		public void InstallWaitsWhilePaintDotNetRuns(string choice) {
 			string sleep = Path.Combine(PdnDir, "PaintDotNet");
 			File.Copy("/bin/sleep", sleep);
 			Process running = Process.Start(sleep, "60");
 			bool installedWhileRunning = true;
 			Answer<Form>(dialog => {
 				installedWhileRunning = File.Exists(Path.Combine(PdnDir, "Effects", "Jitter.dll"));
-				running.Kill();
-				running.WaitForExit();
-				Click(dialog, "Retry");
+				if (choice == "Retry") {
+					running.Kill();
+					running.WaitForExit();
+				}
+				Click(dialog, choice);
 			});
 
 			Start("/install", "/allusers", "Jitter.dll");
+			if (!running.HasExited) {
+				running.Kill();
+			}
 
 			Assert.Equal("Warning", Assert.Single(Dialogs).Text);
 			Assert.False(installedWhileRunning);
-			Assert.Equal(PackContent("Jitter.dll"), Installed("Jitter.dll"));
+			if (choice == "Retry") {
+				Assert.Equal(PackContent("Jitter.dll"), Installed("Jitter.dll"));
+			} else {
+				Assert.False(Directory.Exists(Path.Combine(PdnDir, "Effects")));
+			}
 		}
 	}
 }
