@@ -14,16 +14,16 @@ namespace Install
 		private CheckBox ApplyAllBox = new CheckBox();
 
 		// ------------------------------------------------------------
-		public Warning(string ResourceName, Point Location) {
+		public Warning(string ResourceName, Point OwnerLocation) {
 			Text = "File already exists";
 			ClientSize = new Size(360, 120);
 			FormBorderStyle = FormBorderStyle.FixedDialog;
 			MaximizeBox = false;
 			MinimizeBox = false;
 			ShowInTaskbar = false;
-			// Over the middle of the installer window, whose top left corner is Location.
+			// Over the middle of the installer window, whose top left corner is OwnerLocation.
 			StartPosition = FormStartPosition.Manual;
-			this.Location = new Point(Location.X + 132, Location.Y + 150);
+			Location = new Point(OwnerLocation.X + 132, OwnerLocation.Y + 150);
 
 			Label Question = new Label();
 			Question.Text = "The file \"" + ResourceName + "\" already exists.\n\nDo you want to replace it?";
