@@ -351,10 +351,10 @@ namespace Install
 				using (StreamReader sr = new StreamReader(client.OpenRead(WebUpdateFile))) {
 					ParseURL = sr.ReadToEnd();
 				}
-				foreach (string apps in ParseURL.Split('\n')) {
+				foreach (string line in ParseURL.Split('\n')) {
 					// Each line reads "id;version;download address". Trim also strips the trailing
 					// '\r' left by splitting "\r\n" text on '\n'.
-					string[] App = apps.Split(';');  // updates.txt is column delimited
+					string[] App = line.Split(';');  // updates.txt is column delimited
 					if (App.Length >= 2) {
 						// The first line whose id matches wins. A matching version equal to
 						// ThisPackVersion, or a line without the address, leaves UpdateURL empty,
@@ -850,7 +850,7 @@ namespace Install
 			}
 
 			// Example: 3 files give 6 entries and so 3 pairs. Maximum becomes 4, and the bar sits
-			// at 3 of 4 until the final step fills it.
+			// at 2 of 4 until the final step fills it.
 			int ArrayItems = files.Length / 2;
 			if (ArrayItems <= 0) {
 				return true;
